@@ -84,5 +84,6 @@ public class MenuManager : MonoBehaviour {
     /// Pause the game
     /// </summary>
     public void PauseGame() {
+        Time.timeScale = 0;
     }
 }
