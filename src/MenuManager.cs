@@ -41,7 +41,7 @@ public class MenuManager : MonoBehaviour {
     private void DrawGUI() {
         t = GamePlayTask.checkCurrentTaskTime();
         TimeSpan remainingTime = TimeSpan.FromSeconds(GamePlayTask.timeForKill) - t;
-        timeLabel.GetComponent<UILabel>().text = (String.Concat(remainingTime.Minutes, "m ", remainingTime.Seconds, "s "));
+        timeLabel.GetComponent<UILabel>().text = String.Concat(remainingTime.Minutes, "m ", remainingTime.Seconds, "s ");
         DrawTask();
         if (GamePlayTask.isTaskDone && !GamePlayTask.isTaskFailed) {
             PauseGame();
@@ -55,7 +55,7 @@ public class MenuManager : MonoBehaviour {
 
     // Нарисовать задание на текущем уровне
     private void DrawTask() {
-        currentTaskLabel.text = ("Killed " + GamePlayTask.killedZombies + "/" + GamePlayTask.zombiesToKill + " zombies");
+        currentTaskLabel.text = "Killed " + GamePlayTask.killedZombies + "/" + GamePlayTask.zombiesToKill + " zombies";
     }
     // Нарисовать сообщение об удачном прохождении уровня
     private void DrawTaskDone() {
